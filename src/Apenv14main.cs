@@ -1,12 +1,7 @@
 using BelneLia.APED;
-using BelneLia.APED.AspenProperties;
-using BelneLia.APED.AspenPropertiesControls;
-using BelneLia.APED.AspenPropertiesObjects;
 using BelneLia.APED.Objects;
 using BelneLia.APED.API;
 using BelneLia.APED.ApedUtilities;
-using BelneLia.APED.FitUI;
-using BelneLia.APED.LicenseObjects;
 using System;
 using System.Collections;
 using System.Collections.Generic;

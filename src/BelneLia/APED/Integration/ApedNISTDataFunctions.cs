@@ -1,8 +1,5 @@
 using System.Collections;
-using BelneLia.APED.CorporateGateway;
 using System.Windows.Forms;
-using BelneLia.APED.GatewayFramework;
-using BelneLia.APED.Common;
 using BelneLia.APED.Controls;
 using System.Runtime.InteropServices;
 using BelneLia.APED.DataProviders;
