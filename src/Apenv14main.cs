@@ -11,8 +11,9 @@ using BelneLia.APED.Controls;
 
 
 /// <summary>
-/// Supplies the find-compound dialog with its settings. The databank lists and the window class and
-/// name strings are only read back here, and the NIST callbacks do nothing in this launcher.
+/// Supplies the find-compound dialog with its settings. The constructor takes the search string, the
+/// selection and the window class and name strings from the caller, and the available databanks and
+/// the databank-tab flag from ApedGUIDataFunctions; the NIST callbacks do nothing in this launcher.
 /// </summary>
 public class ApedFindDialogWrapper: IFindCompoundLauncher, INISTDataLauncher
 {
@@ -32,9 +33,28 @@ public class ApedFindDialogWrapper: IFindCompoundLauncher, INISTDataLauncher
     private ApedApplication m_ApedApplication;
     private IDatabase _database;
 
+    public unsafe ApedFindDialogWrapper(sbyte* initialSearchString, IDatabankCollection selectedDbanks,
+        string className, string windowName, string className2, string windowName2,
+        string className3, string windowName3, string className4, string windowName4)
+    {
+        m_initialSearchString = initialSearchString;
+        m_SelectedDbanks = selectedDbanks;
+        m_AvailableDbanks = new DatabankCollection();
+        ApedGUIDataFunctions.Instance().GetAllDatabanks(m_AvailableDbanks);
+        m_bDatabankTab = ApedGUIDataFunctions.Instance().GetDatabankTabFlag();
+        m_className = className;
+        m_windowName = windowName;
+        m_className2 = className2;
+        m_windowName2 = windowName2;
+        m_className3 = className3;
+        m_windowName3 = windowName3;
+        m_className4 = className4;
+        m_windowName4 = windowName4;
+    }
+
     /// <summary>
-    /// m_initialSearchString is expected to point to a null-terminated native string; this class
-    /// never assigns it.
+    /// m_initialSearchString is expected to point to a null-terminated native string, the one the
+    /// constructor was given.
     /// </summary>
     public virtual unsafe string GetInitialSearchString()
     {
@@ -787,7 +807,8 @@ public class BinaryPropertyValueObjects
 }
 /// <summary>
 /// Launcher for the reference-data tab that returns the compound names, the NIST property lists and
-/// the window identifiers it holds.
+/// the window identifiers it holds: the names and lists are taken from ApedNISTDataFunctions when it
+/// is made.
 /// </summary>
 public class ApedNISTTabWrapper: INISTDataLauncher
 {
@@ -805,6 +826,25 @@ public class ApedNISTTabWrapper: INISTDataLauncher
     private string m_windowName3;
     private string m_className4;
     private string m_windowName4;
+
+    public ApedNISTTabWrapper(int nComp, string className, string windowName, string className2,
+        string windowName2, string className3, string windowName3, string className4, string windowName4)
+    {
+        BelneLia.APED.Integration.ApedNISTDataFunctions nist = BelneLia.APED.Integration.ApedNISTDataFunctions.Instance();
+        m_nComp = nComp;
+        m_compName = nist.GetCompoundName();
+        m_compName2 = nist.GetCompoundName2();
+        m_NISTPropList = nist.GetNISTPropList();
+        m_NISTMixPropList = nist.GetNISTMixPropList();
+        m_className = className;
+        m_windowName = windowName;
+        m_className2 = className2;
+        m_windowName2 = windowName2;
+        m_className3 = className3;
+        m_windowName3 = windowName3;
+        m_className4 = className4;
+        m_windowName4 = windowName4;
+    }
 
     public virtual string GetCompoundName()
     {
