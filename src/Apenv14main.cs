@@ -431,11 +431,8 @@ public class ApedGUIDataFunctions
                         {
                             dbanks = null;
                             dbase.EnumerateDatabanks(ref dbanks);
-                            // This adds an entry keyed by the database before the grouping loop
-                            // below. The loop then calls Add with the same key, so a bare database
-                            // name with at least one databank makes Hashtable.Add throw on a
-                            // duplicate key. The same happens if a bare name is listed twice.
-                            dbase_dbankTable.Add(dbase, dbanks);
+                            // Every databank of the database goes through the grouping loop
+                            // below, like the ones named one by one.
                             for (int i = 0; i < dbanks.Count; ++i)
                             {
                                 dbaseDbankArray.Add(dbanks[i]);

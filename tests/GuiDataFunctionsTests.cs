@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using BelneLia.APED.API;
@@ -116,5 +117,23 @@ public unsafe class GuiDataFunctionsTests : NativeCallerTest
         {
             File.WriteAllText(config, testConfig);
         }
+    }
+
+    [Fact]
+    public void GroupsNamedDatabanksByDatabase()
+    {
+        ApedGUIDataFunctions gui = ApedGUIDataFunctions.Instance();
+        sbyte*[] names = { Str("DB1"), Str("DB2.BANKA"), Str("NOSUCHDB"), null };
+        ICollection grouped = null;
+        fixed (sbyte** list = names)
+        {
+            Assert.True(gui.GetDatabaseAndDatabanks(list, ref grouped));
+        }
+        Hashtable table = (Hashtable)grouped;
+        Assert.Equal(2, table.Count);
+        DatabankCollection all = new DatabankCollection();
+        gui.GetAllDatabanks(all);
+        Assert.Equal(new object[] { all[0], all[1] }, ((ArrayList)table[all[0].Database]).ToArray());
+        Assert.Equal(new object[] { all[2] }, ((ArrayList)table[all[2].Database]).ToArray());
     }
 }
