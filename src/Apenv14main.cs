@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BelneLia.APED.Controls;
+using BelneLia.APED.Integration;
 
 
 /// <summary>
@@ -827,7 +828,7 @@ public class ApedNISTTabWrapper: INISTDataLauncher
     public ApedNISTTabWrapper(int nComp, string className, string windowName, string className2,
         string windowName2, string className3, string windowName3, string className4, string windowName4)
     {
-        BelneLia.APED.Integration.ApedNISTDataFunctions nist = BelneLia.APED.Integration.ApedNISTDataFunctions.Instance();
+        ApedNISTDataFunctions nist = ApedNISTDataFunctions.Instance();
         m_nComp = nComp;
         m_compName = nist.GetCompoundName();
         m_compName2 = nist.GetCompoundName2();
