@@ -592,7 +592,7 @@ public class ApedGUIDataFunctions
     /// <summary>
     /// Copies the description of a database ("dbase") or a databank ("dbase.dbank") into a native
     /// buffer of valueBufSize bytes. It returns false on null or non-positive arguments, on an
-    /// unknown name, or on more than one dot.
+    /// unknown name, on more than one dot, or when the description does not fit.
     /// </summary>
     public unsafe bool GetDescriptionStr(sbyte* dbaseDOTdbankName, sbyte* value, int valueBufSize)
     {
@@ -671,13 +671,12 @@ public class ApedGUIDataFunctions
 
             int countToKeep = (int)l_str - (int)csTR;
 
-            // The return code is ignored: an oversize description leaves an empty buffer but still
-            // returns true.
-            strncpy_s(value, (uint)valueBufSize, csTR, (uint)(countToKeep + 1));
+            // An oversize description leaves an empty buffer and returns false.
+            int copied = strncpy_s(value, (uint)valueBufSize, csTR, (uint)(countToKeep + 1));
             IntPtr PtrToDestroy = new IntPtr(csTR);
             Marshal.FreeHGlobal(PtrToDestroy);
 
-            return true;
+            return copied == 0;
         }
         else
         {

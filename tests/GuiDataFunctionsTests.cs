@@ -74,6 +74,8 @@ public unsafe class GuiDataFunctionsTests : NativeCallerTest
         Assert.Equal("First test database", new string(buffer));
         Assert.True(gui.GetDescriptionStr(Str("db1.bankb"), buffer, 64));
         Assert.Equal("Bank B of DB1", new string(buffer));
+        Assert.False(gui.GetDescriptionStr(Str("DB1"), buffer, 8));
+        Assert.Equal("", new string(buffer));
         Assert.False(gui.GetDescriptionStr(Str("DB1.NOSUCH"), buffer, 64));
         Assert.Equal("", new string(buffer));
     }
