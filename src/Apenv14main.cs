@@ -672,11 +672,11 @@ public class ApedGUIDataFunctions
             int countToKeep = (int)l_str - (int)csTR;
 
             // An oversize description leaves an empty buffer and returns false.
-            int copied = strncpy_s(value, (uint)valueBufSize, csTR, (uint)(countToKeep + 1));
+            int error = strncpy_s(value, (uint)valueBufSize, csTR, (uint)(countToKeep + 1));
             IntPtr PtrToDestroy = new IntPtr(csTR);
             Marshal.FreeHGlobal(PtrToDestroy);
 
-            return copied == 0;
+            return error == 0;
         }
         else
         {
