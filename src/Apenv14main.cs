@@ -240,58 +240,50 @@ public class ApedGUIDataFunctions
 
     public static unsafe bool CopyStringToCharBuffer(string pString, sbyte* pBuffer, int nBufferLength)
     {
-        unsafe
+        // Convert to a null-terminated ANSI copy in unmanaged memory so the byte-level copy
+        // below can work on it; every return path after this point must free it with
+        // FreeHGlobal.
+        IntPtr ansiCopy = Marshal.StringToHGlobalAnsi(pString);
+
+        sbyte* thePtr = (sbyte*)ansiCopy.ToPointer();
+
+        if (thePtr == null)
+            return false;
+
+        // An empty source string counts as failure and leaves the destination buffer
+        // untouched, so the caller's old contents survive.
+        if (*thePtr == 0)
         {
-            // Convert to a null-terminated ANSI copy in unmanaged memory so the byte-level copy
-            // below can work on it; every return path after this point must free it with
-            // FreeHGlobal.
-            IntPtr memNeed = Marshal.StringToHGlobalAnsi(pString);
-
-            sbyte* thePtr = (sbyte*)memNeed.ToPointer();
-
-            if (thePtr == null)
-                return false;
-
-            // An empty source string counts as failure and leaves the destination buffer
-            // untouched, so the caller's old contents survive.
-            if (*thePtr == 0)
-            {
-                IntPtr releaseMem4 = new IntPtr(thePtr);
-                Marshal.FreeHGlobal(releaseMem4);
-                return false;
-            }
-
-            sbyte* lastPtr = thePtr;
-            while (*lastPtr != 0)
-                lastPtr++;
-
-            // Length in bytes without the terminator, for example "ABC" gives 3; the copy below
-            // asks for one more so the terminator is included.
-            int countToKeep = (int)lastPtr - (int)thePtr;
-            uint destSize = (uint)nBufferLength;
-
-            // If the text does not fit in nBufferLength bytes, strncpy_s writes an empty string
-            // and the first-character check below then reports failure.
-            strncpy_s(pBuffer, destSize, thePtr, (uint)(countToKeep + 1));
-
-            IntPtr releaseMem3 = new IntPtr(thePtr);
-            Marshal.FreeHGlobal(releaseMem3);
-
-            // A result starting with a space or being empty is reported as failure even though the
-            // copy was done.
-            sbyte chr = *pBuffer;
-            switch (chr)
-            {
-                case 32:
-                    return false;
-                case 0:
-                    return false;
-            }
-
-            return true;
+            Marshal.FreeHGlobal(ansiCopy);
+            return false;
         }
-    }
 
+        sbyte* lastPtr = thePtr;
+        while (*lastPtr != 0)
+            lastPtr++;
+
+        // Length in bytes without the terminator, for example "ABC" gives 3; the copy below
+        // asks for one more so the terminator is included.
+        int countToKeep = (int)(lastPtr - thePtr);
+
+        // If the text does not fit in nBufferLength bytes, strncpy_s writes an empty string
+        // and the first-character check below then reports failure.
+        strncpy_s(pBuffer, (uint)nBufferLength, thePtr, (uint)(countToKeep + 1));
+
+        Marshal.FreeHGlobal(ansiCopy);
+
+        // A result starting with a space or being empty is reported as failure even though the
+        // copy was done.
+        switch (*pBuffer)
+        {
+            case 32:
+                return false;
+            case 0:
+                return false;
+        }
+
+        return true;
+    }
 
     /// <summary>
     /// Matches both the databank name and the database alias case-insensitively with the invariant
@@ -299,26 +291,23 @@ public class ApedGUIDataFunctions
     /// </summary>
     public unsafe bool GetIDatabankFromDbaseDbank(sbyte* dbaseName, sbyte* dbankName, ref IDatabank ppDbank)
     {
-        unsafe
+        ppDbank = null;
+        if (dbaseName != null && dbankName != null)
         {
-            ppDbank = null;
-            if (dbaseName != null && dbankName != null)
+            string dbaseNameStr = new string(dbaseName);
+            string dbankNameStr = new string(dbankName);
+            for (int i = 0; i < m_pDbankCollection.Count; i++)
             {
-                string dbaseNameStr = new string(dbaseName);
-                string dbankNameStr = new string(dbankName);
-                for (int i = 0; i < m_pDbankCollection.Count; i++)
+                IDatabank dbank = m_pDbankCollection[i];
+                if (dbank.Name.ToLowerInvariant().CompareTo(dbankNameStr.ToLowerInvariant()) == 0
+                    && dbank.Database.Alias.ToLowerInvariant().CompareTo(dbaseNameStr.ToLowerInvariant()) == 0)
                 {
-                    IDatabank dbank = (IDatabank)m_pDbankCollection[i];
-                    if (dbank.Name.ToLowerInvariant().CompareTo(dbankNameStr.ToLowerInvariant()) == 0
-                        && dbank.Database.Alias.ToLowerInvariant().CompareTo(dbaseNameStr.ToLowerInvariant()) == 0)
-                    {
-                        ppDbank = dbank;
-                        return true;
-                    }
+                    ppDbank = dbank;
+                    return true;
                 }
             }
-            return false;
         }
+        return false;
     }
 
     /// <summary>
@@ -328,32 +317,28 @@ public class ApedGUIDataFunctions
     /// </summary>
     public unsafe bool FindDbankByMoniker(sbyte* DbankMoniker, ref IDatabank ppDbank)
     {
-        unsafe
-        {
-            IDatabankCollection dbanks = null;
-            ppDbank = null;
-            string dbankMoniker = new string(DbankMoniker);
-            String[] asSplitMoniker = dbankMoniker.Split(new char[] { ' ' });
-            if (asSplitMoniker.Length != 2)
-                return false;
-
-            DatabaseCollection dbaseCollection = m_pDbaseCollection;
-            if (dbaseCollection != null)
-            {
-                IDatabase dbase = dbaseCollection[asSplitMoniker[0]];
-                if (dbase != null)
-                {
-                    dbanks = null;
-                    dbase.EnumerateDatabanks(ref dbanks);
-                    if (dbanks != null)
-                    {
-                        ppDbank = dbanks[asSplitMoniker[1]];
-                    }
-                    return (ppDbank != null);
-                }
-            }
+        IDatabankCollection dbanks = null;
+        ppDbank = null;
+        string dbankMoniker = new string(DbankMoniker);
+        String[] asSplitMoniker = dbankMoniker.Split(new char[] { ' ' });
+        if (asSplitMoniker.Length != 2)
             return false;
+
+        if (m_pDbaseCollection != null)
+        {
+            IDatabase dbase = m_pDbaseCollection[asSplitMoniker[0]];
+            if (dbase != null)
+            {
+                dbanks = null;
+                dbase.EnumerateDatabanks(ref dbanks);
+                if (dbanks != null)
+                {
+                    ppDbank = dbanks[asSplitMoniker[1]];
+                }
+                return (ppDbank != null);
+            }
         }
+        return false;
     }
     public string GetMonikerForDbank(IDatabank pDbank)
     {
@@ -414,20 +399,19 @@ public class ApedGUIDataFunctions
 
         if (dbaseDbankNames != null)
         {
-            sbyte** m_f_dbaseDbankName = dbaseDbankNames;
-            while (*m_f_dbaseDbankName != null)
+            sbyte** namePtr = dbaseDbankNames;
+            while (*namePtr != null)
             {
-                string dbaseDbankName = new string(*m_f_dbaseDbankName);
+                string dbaseDbankName = new string(*namePtr);
 
                 String[] dbaseDbankNamesArray = dbaseDbankName.Split(new char[] { '.' });
                 IDatabankCollection dbanks = null;
                 if (dbaseDbankNamesArray.Length == 1)
                 {
                     // Only Dbase name given.
-                    DatabaseCollection dbaseCollection = m_pDbaseCollection;
-                    if (dbaseCollection != null)
+                    if (m_pDbaseCollection != null)
                     {
-                        IDatabase dbase = dbaseCollection[dbaseDbankNamesArray[0]];
+                        IDatabase dbase = m_pDbaseCollection[dbaseDbankNamesArray[0]];
                         if (dbase != null)
                         {
                             dbanks = null;
@@ -444,10 +428,9 @@ public class ApedGUIDataFunctions
                 else
                 {
                     // Both Dbase name and DBank name given.
-                    DatabaseCollection dbaseCollection = m_pDbaseCollection;
-                    if (dbaseCollection != null)
+                    if (m_pDbaseCollection != null)
                     {
-                        IDatabase dbase = dbaseCollection[dbaseDbankNamesArray[0]];
+                        IDatabase dbase = m_pDbaseCollection[dbaseDbankNamesArray[0]];
                         if (dbase != null)
                         {
                             dbanks = null;
@@ -466,7 +449,7 @@ public class ApedGUIDataFunctions
 
                 }
 
-                m_f_dbaseDbankName++;
+                namePtr++;
             }
         }
 
@@ -596,9 +579,9 @@ public class ApedGUIDataFunctions
     /// </summary>
     public unsafe bool GetDescriptionStr(sbyte* dbaseDOTdbankName, sbyte* value, int valueBufSize)
     {
-        sbyte* csTR;
+        sbyte* thePtr;
         String[] dbaseDbankNamesArray;
-        sbyte* l_str;
+        sbyte* lastPtr;
         string str;
         if (dbaseDOTdbankName == null)
         {
@@ -612,22 +595,19 @@ public class ApedGUIDataFunctions
         {
             return false;
         }
-        string dbankMoniker = new string(dbaseDOTdbankName);
-        dbaseDbankNamesArray = dbankMoniker.Split(new char[] { '.' });
+        string dbaseDbankName = new string(dbaseDOTdbankName);
+        dbaseDbankNamesArray = dbaseDbankName.Split(new char[] { '.' });
 
         IDatabankCollection dbanks = null;
         str = null;
         if (dbaseDbankNamesArray.Length == 1)
         {
+            if (m_pDbaseCollection != null)
             {
-                DatabaseCollection databaseCollection = this.m_pDbaseCollection;
-                if (databaseCollection != null)
+                IDatabase database = m_pDbaseCollection[dbaseDbankNamesArray[0]];
+                if (database != null)
                 {
-                    IDatabase database = databaseCollection[dbaseDbankNamesArray[0]];
-                    if (database != null)
-                    {
-                        str = database.Description;
-                    }
+                    str = database.Description;
                 }
             }
         }
@@ -635,22 +615,19 @@ public class ApedGUIDataFunctions
         // and false is returned.
         if (dbaseDbankNamesArray.Length == 2)
         {
+            if (m_pDbaseCollection != null)
             {
-                DatabaseCollection databaseCollection = m_pDbaseCollection;
-                if (databaseCollection != null)
+                IDatabase database = m_pDbaseCollection[dbaseDbankNamesArray[0]];
+                if (database != null)
                 {
-                    IDatabase database = databaseCollection[dbaseDbankNamesArray[0]];
-                    if (database != null)
+                    dbanks = null;
+                    database.EnumerateDatabanks(ref dbanks);
+                    if (dbanks != null)
                     {
-                        dbanks = null;
-                        database.EnumerateDatabanks(ref dbanks);
-                        if (dbanks != null)
+                        IDatabank dbank = dbanks[dbaseDbankNamesArray[1]];
+                        if (dbank != null)
                         {
-                            IDatabank dbank = dbanks[dbaseDbankNamesArray[1]];
-                            if (dbank != null)
-                            {
-                                str = dbank.Description;
-                            }
+                            str = dbank.Description;
                         }
                     }
                 }
@@ -659,22 +636,21 @@ public class ApedGUIDataFunctions
         }
         if (str != null)
         {
-            System.IntPtr p = Marshal.StringToHGlobalAnsi(str);
-            csTR = (sbyte*)p.ToPointer();
+            IntPtr ansiCopy = Marshal.StringToHGlobalAnsi(str);
+            thePtr = (sbyte*)ansiCopy.ToPointer();
 
-            l_str = csTR;
+            lastPtr = thePtr;
             // An empty description skips the scan and gives a count of 0, so only the terminator
             // is copied.
-            if (*csTR != '\0')
-                while (*l_str != '\0')
-                    l_str++;
+            if (*thePtr != '\0')
+                while (*lastPtr != '\0')
+                    lastPtr++;
 
-            int countToKeep = (int)l_str - (int)csTR;
+            int countToKeep = (int)(lastPtr - thePtr);
 
             // An oversize description leaves an empty buffer and returns false.
-            int error = strncpy_s(value, (uint)valueBufSize, csTR, (uint)(countToKeep + 1));
-            IntPtr PtrToDestroy = new IntPtr(csTR);
-            Marshal.FreeHGlobal(PtrToDestroy);
+            int error = strncpy_s(value, (uint)valueBufSize, thePtr, (uint)(countToKeep + 1));
+            Marshal.FreeHGlobal(ansiCopy);
 
             return error == 0;
         }
