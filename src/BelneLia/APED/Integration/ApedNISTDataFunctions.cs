@@ -27,7 +27,7 @@ namespace BelneLia.APED.Integration
         /// Holds IApedNISTMixPropValue entries; cleared only by SetMixCompoundName.
         /// </summary>
         private ArrayList m_pMixPropList;    // Mixture Property value list
-        private string m_pCompName;          // NIST Compound name or CAS# CurrentSubstanceCurrentValue
+        private string m_pCompName;          // NIST Compound name or CAS#
         private string m_pCompName2;
         private IDbankCompoundDialogBox m_pDBox;
         
@@ -160,8 +160,7 @@ namespace BelneLia.APED.Integration
                     // elemUnit must then hold propNum string pointers, one per property value.
                     for (i = 0; i < propNum; i++)
                     {
-                        string StrVal = new string(elemUnit[i]);
-                        propElemUnitList.Add(StrVal);
+                        propElemUnitList.Add(new string(elemUnit[i]));
                     }	
                 }
                 ArrayList expValueList = null, expValueList1 = null, expValueList2 = null;
@@ -223,8 +222,7 @@ namespace BelneLia.APED.Integration
                         expCitList = new ArrayList();
                         for (i = 0; i < expNum; i++)
                         {
-                            string StrVal = new string(expCitation[i]);
-                            expCitList.Add(StrVal);
+                            expCitList.Add(new string(expCitation[i]));
                         }
                     }
                 }
@@ -284,8 +282,7 @@ namespace BelneLia.APED.Integration
                         evalCitList = new ArrayList();
                         for (i = 0; i < evalNum; i++)
                         {
-                            string StrVal = new string(evalCitation[i]);
-                            evalCitList.Add(StrVal);
+                            evalCitList.Add(new string(evalCitation[i]));
                         }
                     }
                 }
@@ -324,7 +321,7 @@ namespace BelneLia.APED.Integration
 
 		        // Counts are passed alongside the lists, so a null list with a non-zero count
 		        // reaches the value object when its pointer was null.
-		        IApedNISTPropValue pPropErpVal = new ApedNISTPropValue(propName1, modelName1,
+		        IApedNISTPropValue pPropVal = new ApedNISTPropValue(propName1, modelName1,
 								        desProp1, desPara1, propVariables, var1Name1,
 								        var2Name1,propUnit1, propNum, propValueList,
 								        propUncertainty, expNum, expValueList, expValueList1,
@@ -335,9 +332,9 @@ namespace BelneLia.APED.Integration
 								        propElemUnitList, DipFamily1,DipSubgrp1);
 		        // The result of a constructor call is never null, so every call that passes the
 		        // first check appends an entry and returns true.
-		        if (pPropErpVal != null)
+		        if (pPropVal != null)
 		        {
-			        m_pPropList.Add(pPropErpVal);
+			        m_pPropList.Add(pPropVal);
 			        return true;
 		        }
 		        else
@@ -379,7 +376,7 @@ namespace BelneLia.APED.Integration
             string DataTrange1 = new string(DataTrange);
             string DataPrange1 = new string(DataPrange);
 
-	        ArrayList expValueList = null, expXlibList = null, expTList = null;
+	        ArrayList expValueList = null, expX1List = null, expTList = null;
 	        ArrayList expPList = null, expUncerList = null, unc_x1List = null;
 	        ArrayList unc_TList = null, unc_PList = null,expAccList = null;
 	        // Each per-point array is optional; a non-null one must hold expNumMix entries, and
@@ -397,10 +394,10 @@ namespace BelneLia.APED.Integration
 
 		        if (expX1 != null)
 		        {
-			        expXlibList = new ArrayList();
+			        expX1List = new ArrayList();
 			        for(j = 0; j < expNumMix; j++)
 			        {
-				        expXlibList.Add(expX1[j]);
+				        expX1List.Add(expX1[j]);
 			        }
 		        }
 
@@ -471,7 +468,7 @@ namespace BelneLia.APED.Integration
 	        // The entry is stored even when expNumMix is 0, so an empty data set still appears in
 	        // the mixture list.
 	        IApedNISTMixPropValue pPropMixVal = new ApedNISTMixPropValue(desProp1, PropNameIdx1,
-								PhaseVarIdx1, authorIdx1, expNumMix, expValueList, expXlibList,
+								PhaseVarIdx1, authorIdx1, expNumMix, expValueList, expX1List,
 								expTList, expPList, expUncerList, unc_x1List, unc_TList, unc_PList,
 								expAccList, nVar, TheCitation1, propUnit1, Datayear1, DataTrange1,
 								DataPrange1, desPropShort1, IsFromDataSetForm);
